@@ -247,7 +247,9 @@ namespace SlideRuler
                     // _Locy is already -1 here, which tells the vertical ruler to clear its
                     // measurement.
                     ScrV.setMeasurement(_Locy);
+                    ScrV.V_Refresh();
                 }
+                Ruler_pbx.Refresh();
             }
         }
 
