@@ -227,8 +227,7 @@ namespace SlideRuler
         private void contextMenuStrip1_Opened(object sender, EventArgs e)
         {
             // Opening the context menu cancels any measurement in progress.
-            _Locy = -1;
-            Ruler_pbx.Refresh();
+            Parent.EscapeKey();
         }
 
         private void Ruler_Vertical_KeyDown(object sender, KeyEventArgs e)
