@@ -142,7 +142,12 @@ namespace SlideRuler
 
         private void Regist_btn_Click(object sender, EventArgs e)
         {
-            putConfig();
+            // The dialog stays open when the settings could not be saved.
+            if (!putConfig())
+            {
+                MessageBox.Show(this, "設定を保存できませんでした。", this.Text);
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             Close();
 

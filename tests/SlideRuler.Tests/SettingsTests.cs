@@ -28,6 +28,17 @@ namespace SlideRuler.Tests
             Assert.Equal(new[] { 24.0m, 531.3m, 298.9m }, Fields(f));
 
             Find<NumericUpDown>(f, "Hmm_nupdn").Value = 530.5m;
+
+            // Without the 設定情報 folder saving fails: the dialog says so and stays open.
+            Directory.Delete(Dir);
+            string said = null;
+            WhenOpen<Form>(box => { said = box.Text; box.Close(); });
+            Find<Button>(f, "Regist_btn").PerformClick();
+            Assert.Equal("設定", said);
+            Assert.Equal(DialogResult.None, f.DialogResult);
+            Assert.False(f.IsDisposed);
+
+            Directory.CreateDirectory(Dir);
             Find<Button>(f, "Regist_btn").PerformClick();
 
             var c = ReadConfig();
