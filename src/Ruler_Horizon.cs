@@ -87,6 +87,7 @@ namespace SlideRuler
 
         internal void setTopMost()
         {
+            this.TopMost = true;
             this.Activate();
         }
         private void Ruler_pbx_Paint(object sender, PaintEventArgs e)

@@ -178,6 +178,8 @@ namespace SlideRuler
             // Clearing the lock and moving once immediately makes the ruler jump to the cursor
             // before the timer resumes.
             LockVertical = false;
+            // setLockHorizon took the ruler out of the topmost layer.
+            this.TopMost = true;
             Mouse_timer.Enabled = false;
             setLocation();
             Mouse_timer.Enabled = true;

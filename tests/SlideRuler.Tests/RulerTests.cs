@@ -148,11 +148,14 @@ namespace SlideRuler.Tests
             foreach (Form f in new Form[] { h, v })
             {
                 Menu(h, "stopMove_TSMItem");
+                // H takes both rulers out of the topmost layer; resuming puts them back.
+                Key(h, Keys.H);
                 MoveCursor(500, 400);
                 Assert.Equal(new[] { 200, 300 }, new[] { h.Top, v.Left });
 
                 Menu(f, "restMove_TSMItem");
                 Assert.Equal(new[] { 400, 500 }, new[] { h.Top, v.Left });
+                Assert.True(h.TopMost && v.TopMost);
                 MoveCursor(300, 200);
             }
         }
