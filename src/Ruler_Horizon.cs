@@ -453,8 +453,8 @@ namespace SlideRuler
                     XmlSerializer sel = new XmlSerializer(_Confc.GetType());
                     _Confc = (ConfigClass)sel.Deserialize(fs);
                     // The stored millimetre sizes become the widths used for drawing.
-                    ScrX_Milli = (float)(decimal)_Confc.Hmm;
-                    ScrY_Milli = (float)(decimal)_Confc.Vmm;
+                    ScrX_Milli = (float)_Confc.Hmm;
+                    ScrY_Milli = (float)_Confc.Vmm;
                 }
             }
             catch

@@ -126,7 +126,6 @@ namespace SlideRuler
         private void setLocation()
         {
             int mousex = Cursor.Position.X;
-            int mousey = Cursor.Position.Y;
             // While locked, the ruler stays at its x position and does not follow the mouse. Top
             // is always pinned to 0.
             if (false == LockVertical)
