@@ -87,10 +87,10 @@ namespace SlideRuler
                 // reading fails.
                 _Confc = new ConfigClass();
                 // The settings file is read from the 設定情報 folder beside the executable.
-                using (FileStream srFileSteam = new FileStream(string.Format(@"{0}\{1}\{2}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),"設定情報", ConfigFileName), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (FileStream srFileStream = new FileStream(string.Format(@"{0}\{1}\{2}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),"設定情報", ConfigFileName), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     var srSerializer = new XmlSerializer(_Confc.GetType());
-                    _Confc = (ConfigClass)srSerializer.Deserialize(srFileSteam);
+                    _Confc = (ConfigClass)srSerializer.Deserialize(srFileStream);
                     // Any failure here, such as a missing file, bad XML, or an index or value
                     // outside a control's range, falls through to the defaults. Some controls may
                     // already have been set by then.
@@ -126,10 +126,10 @@ namespace SlideRuler
                 _Confc.Vmm = Vmm_nupdn.Value;
                 // FileMode.Create replaces any existing file. The 設定情報 folder must already exist,
                 // or the write fails.
-                using (FileStream srFileSteam = new FileStream(string.Format(@"{0}\{1}\{2}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "設定情報", ConfigFileName), FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                using (FileStream srFileStream = new FileStream(string.Format(@"{0}\{1}\{2}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "設定情報", ConfigFileName), FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
                 {
                     var srSerializer = new XmlSerializer(_Confc.GetType());
-                    srSerializer.Serialize(srFileSteam, _Confc);
+                    srSerializer.Serialize(srFileStream, _Confc);
                 }
             }
             catch (Exception)
