@@ -27,7 +27,7 @@ namespace SlideRuler
             this.label6 = new System.Windows.Forms.Label();
             this.Hmm_nupdn = new System.Windows.Forms.NumericUpDown();
             this.InchSize_cbx = new System.Windows.Forms.ComboBox();
-            this.getColval_Tlbl = new System.Windows.Forms.Label();
+            this.AspectRatio_Tlbl = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Regist_btn = new System.Windows.Forms.Button();
             this.Cancel_btn = new System.Windows.Forms.Button();
@@ -172,24 +172,24 @@ namespace SlideRuler
             this.InchSize_cbx.Size = new System.Drawing.Size(260, 24);
             this.InchSize_cbx.TabIndex = 29;
             // 
-            // getColval_Tlbl
+            // AspectRatio_Tlbl
             // 
-            this.getColval_Tlbl.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.getColval_Tlbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.getColval_Tlbl.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.getColval_Tlbl.ForeColor = System.Drawing.Color.White;
-            this.getColval_Tlbl.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.getColval_Tlbl.Location = new System.Drawing.Point(5, 20);
-            this.getColval_Tlbl.Margin = new System.Windows.Forms.Padding(0);
-            this.getColval_Tlbl.Name = "getColval_Tlbl";
-            this.getColval_Tlbl.Size = new System.Drawing.Size(115, 23);
-            this.getColval_Tlbl.TabIndex = 41;
-            this.getColval_Tlbl.Text = "縦横比 １６：９";
-            this.getColval_Tlbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.AspectRatio_Tlbl.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.AspectRatio_Tlbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.AspectRatio_Tlbl.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.AspectRatio_Tlbl.ForeColor = System.Drawing.Color.White;
+            this.AspectRatio_Tlbl.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.AspectRatio_Tlbl.Location = new System.Drawing.Point(5, 20);
+            this.AspectRatio_Tlbl.Margin = new System.Windows.Forms.Padding(0);
+            this.AspectRatio_Tlbl.Name = "AspectRatio_Tlbl";
+            this.AspectRatio_Tlbl.Size = new System.Drawing.Size(115, 23);
+            this.AspectRatio_Tlbl.TabIndex = 41;
+            this.AspectRatio_Tlbl.Text = "縦横比 １６：９";
+            this.AspectRatio_Tlbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.getColval_Tlbl);
+            this.groupBox2.Controls.Add(this.AspectRatio_Tlbl);
             this.groupBox2.Controls.Add(this.InchSize_cbx);
             this.groupBox2.Location = new System.Drawing.Point(5, 12);
             this.groupBox2.Margin = new System.Windows.Forms.Padding(0);
@@ -259,7 +259,7 @@ namespace SlideRuler
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.NumericUpDown Hmm_nupdn;
         private System.Windows.Forms.ComboBox InchSize_cbx;
-        private System.Windows.Forms.Label getColval_Tlbl;
+        private System.Windows.Forms.Label AspectRatio_Tlbl;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button Regist_btn;
         private System.Windows.Forms.Button Cancel_btn;
