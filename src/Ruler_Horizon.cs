@@ -413,8 +413,7 @@ namespace SlideRuler
                     if (null != ScrV)
                     {
                         ScrV.restMove();
-                        this.TopMost = true;
-                        this.Activate();
+                        setTopMost();
                     }
                         
                     break;
